@@ -1,0 +1,428 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization.Json;
+using System.Data.Linq;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace FightScore
+{
+    public class ApplicationDataContext : DataContext
+    {
+        // Pass the connection string to the base class.
+        public ApplicationDataContext(string connectionString)
+            : base(connectionString)
+        { }
+
+        public Table<User> Users;
+
+        public Table<Fighter> Fighters;
+
+        public Table<Fight> Fights;
+
+        public Table<Score> Scores;
+    }
+
+    static class DataBase
+    {
+        const string DBConnectionString = @"Data Source=c:/Temp/FightScore.sdf";
+        static ApplicationDataContext applicationDataContext;
+
+        public static FightScoreWindows.MainForm boss = null;
+
+        public static Exception initException = null;
+
+        static DataBase()
+        {
+            try
+            {
+                applicationDataContext = new ApplicationDataContext(DBConnectionString);
+
+                if (!applicationDataContext.DatabaseExists())
+                {
+                    applicationDataContext.CreateDatabase();
+                    applicationDataContext.SubmitChanges();
+                }
+            }
+            catch (Exception ex)
+            {
+                initException = ex;
+            }
+        }
+        public static List<Fight> GetLastFights(int numberOfFights = 50)
+        {
+            var list = (from Fight fight in applicationDataContext.Fights
+                        select fight);
+
+            var finalList = list.Take(numberOfFights).ToList();
+
+            return finalList;
+        }
+
+        /// <summary>
+        /// adds a new fight to the databse
+        /// </summary>
+        /// <param name="fight">fight to add</param>
+        /// <returns>true if the fight got added</returns>
+        public static bool AddFight(Fight fight)
+        {
+            //check if fight already exists
+            var fightQuery = (from Fight Fight in applicationDataContext.Fights
+                              where Fight.Name == fight.Name
+                              select Fight);
+            ObservableCollection<Fight> fights = new ObservableCollection<Fight>(fightQuery);
+
+            if (fights.Count() != 0) return false;
+
+            try
+            {
+                applicationDataContext.Fights.InsertOnSubmit(fight);
+
+                applicationDataContext.SubmitChanges();
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public static bool DeleteFights(List<int> ids)
+        {
+            var fightQuery = (from Fight fight in applicationDataContext.Fights
+                              where ids.Contains(fight.FightID)
+                              select fight);
+            foreach (Fight fight in fightQuery)
+            {
+                applicationDataContext.Fights.DeleteOnSubmit(fight);
+            }
+            try
+            {
+                applicationDataContext.SubmitChanges();
+            }
+            catch
+            {
+                foreach (Fight fight in fightQuery)
+                {
+                    applicationDataContext.Fights.InsertOnSubmit(fight);
+                }
+                return false;
+            }
+            return true;
+        }
+
+        public static List<Fighter> GetFighters(int numberOfFighters = 50)
+        {
+            var list = (from Fighter fighter in applicationDataContext.Fighters
+                        select fighter);
+
+            var finalList = list.Take(numberOfFighters).ToList();
+
+            return finalList;
+        }
+        /// <summary>
+        /// Adds a new Fighter to the database
+        /// </summary>
+        /// <param name="fighter">Fighter to add</param>
+        /// <returns>true if the Fighter got added</returns>
+        public static bool AddFighter(Fighter fighter)
+        {
+            //check if fighter already exists
+            var fighterQuery = (from Fighter Fighter in applicationDataContext.Fighters
+                                where Fighter.Name == fighter.Name
+                                select Fighter);
+            ObservableCollection<Fighter> fighters = new ObservableCollection<Fighter>(fighterQuery);
+
+            if (fighters.Count() != 0) return false;
+
+            try
+            {
+                applicationDataContext.Fighters.InsertOnSubmit(fighter);
+
+                applicationDataContext.SubmitChanges();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
+        }
+        public static bool DeleteFighters(List<int> ids)
+        {
+            var fighterQuery = (from Fighter fighter in applicationDataContext.Fighters
+                                where ids.Contains(fighter.FighterID)
+                              select fighter);
+            foreach (Fighter fighter in fighterQuery)
+            {
+                applicationDataContext.Fighters.DeleteOnSubmit(fighter);
+            }
+            try
+            {
+                applicationDataContext.SubmitChanges();
+            }
+            catch
+            {
+                foreach (Fighter fighter in fighterQuery)
+                {
+                    applicationDataContext.Fighters.InsertOnSubmit(fighter);
+                }
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// adds a new score to the databse
+        /// </summary>
+        /// <param name="score">score to add</param>
+        /// <returns>true if the score got added</returns>
+        public static bool AddScore(Score score)
+        {
+            //add to db
+            try
+            {
+                score.SaveNonSerializable();
+
+                applicationDataContext.Scores.InsertOnSubmit(score);
+
+                applicationDataContext.SubmitChanges();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// returns the last scores
+        /// </summary>
+        /// <param name="numberOfScores">number of scores to get</param>
+        /// <param name="personal">true if only your scores should be retrieved</param>
+        /// <returns>List of scores</returns>
+        public static List<Score> GetLastScores(int numberOfScores = 50, bool personal = true)
+        {
+            if (boss.user == null)
+            {
+                if(personal)
+                    throw new DatabaseException("Please log in!");
+            }
+            var list = (from Score score in applicationDataContext.Scores
+                        select score);
+            if (personal)
+            {
+                list = (from Score score in applicationDataContext.Scores
+                        where score.User.Name == boss.user.Name && score.User.Password == boss.user.Password
+                        select score);
+            }
+
+            var finalList = list.Take(numberOfScores).ToList();
+
+            return finalList;
+        }
+        public static Score GetScore(int ScoreId)
+        {
+            var scoreQuery = (from Score score in applicationDataContext.Scores
+                              where score.ScoreID == ScoreId
+                              select score);
+            ObservableCollection<Score> scores = new ObservableCollection<Score>(scoreQuery);
+
+            if (scores.Count() != 0)
+            {
+                Score retuningScore = scores.First();
+                return retuningScore;
+            }
+
+            //no score found
+            throw new DatabaseException("Score not found", DatabaseError.UserNotFound);
+        }
+        /// <summary>
+        /// deletes the scores identified by the ids
+        /// </summary>
+        /// <param name="ids">list of ids to delete</param>
+        /// <returns>true if scores were successfully deleted</returns>
+        public static bool DeleteScores(List<int> ids)
+        {
+            var scoreQuery = (from Score score in applicationDataContext.Scores
+                              where ids.Contains(score.ScoreID)
+                              select score);
+            foreach (Score score in scoreQuery)
+            {
+                applicationDataContext.Scores.DeleteOnSubmit(score);
+            }
+            try
+            {
+                applicationDataContext.SubmitChanges();
+            }
+            catch
+            {
+                foreach (Score score in scoreQuery)
+                {
+                    applicationDataContext.Scores.InsertOnSubmit(score);
+                }
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// tries to log in the user with userName password
+        /// </summary>
+        /// <param name="userName">name of the user</param>
+        /// <param name="password">password of the user</param>
+        /// <returns>loged ind User</returns>
+        public static User Login(string userName, string password)
+        {
+            var userQuery = (from User user in applicationDataContext.Users
+                             where userName == user.Name
+                             select user);
+            ObservableCollection<User> users = new ObservableCollection<User>(userQuery);
+
+            if (users.Count() != 0)
+            {
+                //log in user
+                User user = users.First();
+                if (user.Password == password)
+                    return user;
+                else
+                    //wrong password
+                    throw new DatabaseException("Wrong password", DatabaseError.UserPasswordWrong);
+            }
+
+            //no user found
+            throw new DatabaseException("User not found", DatabaseError.UserNotFound);
+        }
+
+        public static void AddUser(User user)
+        {
+            //check if a user already exits
+            var userQuery = (from User testUser in applicationDataContext.Users
+                             where testUser.Name == user.Name
+                             select testUser);
+            ObservableCollection<User> users = new ObservableCollection<User>(userQuery);
+
+            //user exits
+            if (users.Count() != 0)
+            {
+                if (users.First().Password == user.Password)
+                    throw new DatabaseException("Same user already exists", DatabaseError.UserExists);
+                else
+                    throw new DatabaseException("Username already exists", DatabaseError.UserNameExists);
+            }
+
+            try
+            {
+                applicationDataContext.Users.InsertOnSubmit(user);
+
+                applicationDataContext.SubmitChanges();
+            }
+            catch (Exception e)
+            {
+                throw new DatabaseException("Creation of the user failed", e, DatabaseError.UserCreationFailed);
+            }
+        }
+        public static List<User> GetUsers(int numberOfUsers = 50)
+        {
+            var list = (from User user in applicationDataContext.Users
+                        select user);
+
+            var finalList = list.Take(numberOfUsers).ToList();
+
+            return finalList;
+        }
+        public static bool DeleteUsers(List<int> ids)
+        {
+            var userQuery = (from User user in applicationDataContext.Users
+                             where ids.Contains(user.UserID) && user.UserID == boss.user.UserID
+                             select user);
+            foreach (User user in userQuery)
+            {
+                applicationDataContext.Users.DeleteOnSubmit(user);
+            }
+            try
+            {
+                applicationDataContext.SubmitChanges();
+            }
+            catch
+            {
+                foreach (User user in userQuery)
+                {
+                    applicationDataContext.Users.InsertOnSubmit(user);
+                }
+                return false;
+            }
+            return true;
+        }
+
+        static PropertyChangedEventHandler propertyChanged;
+        public static event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                PropertyChangedEventHandler original, current = propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, combined, original);
+                }
+                while (current != original);
+            }
+            remove
+            {
+                PropertyChangedEventHandler original, current = propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, combined, original);
+                }
+                while (current != original);
+            }
+        }
+
+        static void NotifyPropertyChanged(String propertyName)
+        {
+            if (null != propertyChanged)
+            {
+                propertyChanged(null, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        static PropertyChangingEventHandler propertyChanging;
+        public static event PropertyChangingEventHandler PropertyChanging
+        {
+            add
+            {
+                PropertyChangingEventHandler original, current = propertyChanging;
+                do
+                {
+                    original = current;
+                    PropertyChangingEventHandler combined = (PropertyChangingEventHandler)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanging, combined, original);
+                }
+                while (current != original);
+            }
+            remove
+            {
+                PropertyChangingEventHandler original, current = propertyChanging;
+                do
+                {
+                    original = current;
+                    PropertyChangingEventHandler combined = (PropertyChangingEventHandler)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanging, combined, original);
+                }
+                while (current != original);
+            }
+        }
+
+        static void NotifyPropertyChanging(String propertyName)
+        {
+            if (null != propertyChanging)
+            {
+                propertyChanging(null, new PropertyChangingEventArgs(propertyName));
+            }
+        }
+    }
+}
