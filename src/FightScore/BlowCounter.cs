@@ -8,7 +8,7 @@ namespace FightScore
     public class BlowCounter
     {
         /// <summary>
-        /// One list per blow type.
+        /// One list per Corner.
         /// </summary>
         public readonly List<Blow>[] BlowsCount = new List<Blow>[3];
         /// <summary>
@@ -18,6 +18,10 @@ namespace FightScore
 
         public BlowCounter()
         {
+            for (int i = 0; i < BlowsCount.Length; i++)
+            {
+                BlowsCount[i] = new List<Blow>();
+            }
         }
     }
 }

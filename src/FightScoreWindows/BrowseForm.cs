@@ -30,9 +30,9 @@ namespace FightScoreWindows
 
         public BrowseForm(MainForm boss)
         {
-            InitializeComponent();
             // Set a reference to the boss (main) form.
             this.boss = boss;
+            InitializeComponent();
         }
 
         /// <summary>

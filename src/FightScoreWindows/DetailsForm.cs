@@ -10,8 +10,8 @@ namespace FightScoreWindows
 
         public DetailsForm(MainForm boss)
         {
-            InitializeComponent();
             this.boss = boss;
+            InitializeComponent();
         }
 
         /// <summary>
