@@ -202,7 +202,8 @@ namespace FightScoreWindows
 
         private void Ring()
         {
-            if (bell)
+            // Only a running fight rings, not a clock reset.
+            if (bell && fightRunning)
             {
                 new SoundPlayer(Properties.Resources.Bell).Play();
             }
