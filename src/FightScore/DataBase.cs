@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Json;
 using System.Data.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -57,7 +58,7 @@ namespace FightScore
             var list = (from Fight fight in applicationDataContext.Fights
                         select fight);
 
-            var finalList = list.Take(numberOfFights).ToList();
+            var finalList = list.OrderByDescending(fight => fight.Date).Take(numberOfFights).ToList();
 
             return finalList;
         }
@@ -85,6 +86,8 @@ namespace FightScore
             }
             catch
             {
+                // The failed fight leaves the pending changes, so a later submit does not try it again.
+                applicationDataContext.Fights.DeleteOnSubmit(fight);
                 return false;
             }
             return true;
@@ -146,6 +149,7 @@ namespace FightScore
             }
             catch (Exception)
             {
+                applicationDataContext.Fighters.DeleteOnSubmit(fighter);
                 return false;
             }
             return true;
@@ -192,6 +196,7 @@ namespace FightScore
             }
             catch (Exception)
             {
+                applicationDataContext.Scores.DeleteOnSubmit(score);
                 return false;
             }
         }
@@ -217,7 +222,7 @@ namespace FightScore
                         select score);
             }
 
-            var finalList = list.Take(numberOfScores).ToList();
+            var finalList = list.OrderByDescending(score => score.ScoreDate).Take(numberOfScores).ToList();
 
             return finalList;
         }
@@ -235,7 +240,7 @@ namespace FightScore
             }
 
             //no score found
-            throw new DatabaseException("Score not found", DatabaseError.UserNotFound);
+            throw new DatabaseException("Score not found");
         }
         /// <summary>
         /// deletes the scores identified by the ids
@@ -283,7 +288,7 @@ namespace FightScore
             {
                 //log in user
                 User user = users.First();
-                if (user.Password == password)
+                if (CheckPassword(user, password))
                     return user;
                 else
                     //wrong password
@@ -302,15 +307,14 @@ namespace FightScore
                              select testUser);
             ObservableCollection<User> users = new ObservableCollection<User>(userQuery);
 
-            //user exits
+            //user exits; the same error whatever the password, so it tells nothing of the stored one
             if (users.Count() != 0)
             {
-                if (users.First().Password == user.Password)
-                    throw new DatabaseException("Same user already exists", DatabaseError.UserExists);
-                else
-                    throw new DatabaseException("Username already exists", DatabaseError.UserNameExists);
+                throw new DatabaseException("Username already exists", DatabaseError.UserNameExists);
             }
 
+            // Only a salted hash of the password is stored.
+            user.Password = HashPassword(user.Password);
             try
             {
                 applicationDataContext.Users.InsertOnSubmit(user);
@@ -319,8 +323,50 @@ namespace FightScore
             }
             catch (Exception e)
             {
+                applicationDataContext.Users.DeleteOnSubmit(user);
                 throw new DatabaseException("Creation of the user failed", e, DatabaseError.UserCreationFailed);
             }
+        }
+
+        const string HashPrefix = "PBKDF2:";
+
+        /// <summary>
+        /// The stored form of a password: the prefix, a salt and the password's PBKDF2 hash with
+        /// that salt, both in Base64. A new salt is drawn unless a stored form gives it.
+        /// </summary>
+        static string HashPassword(string password, string stored = null)
+        {
+            byte[] salt = new byte[16];
+            if (stored == null)
+            {
+                using (var random = RandomNumberGenerator.Create())
+                {
+                    random.GetBytes(salt);
+                }
+            }
+            else
+            {
+                salt = Convert.FromBase64String(stored.Split(':')[1]);
+            }
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+            {
+                return HashPrefix + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+            }
+        }
+
+        /// <summary>
+        /// True if the password is the user's. A password stored before hashing is compared as it
+        /// is, then stored hashed.
+        /// </summary>
+        static bool CheckPassword(User user, string password)
+        {
+            if (user.Password.StartsWith(HashPrefix))
+                return HashPassword(password, user.Password) == user.Password;
+            if (user.Password != password)
+                return false;
+            user.Password = HashPassword(password);
+            applicationDataContext.SubmitChanges();
+            return true;
         }
         public static List<User> GetUsers(int numberOfUsers = 50)
         {
@@ -333,6 +379,9 @@ namespace FightScore
         }
         public static bool DeleteUsers(List<int> ids)
         {
+            // Only the logged-in user can be deleted.
+            if (boss.user == null || !ids.Contains(boss.user.UserID))
+                return false;
             var userQuery = (from User user in applicationDataContext.Users
                              where ids.Contains(user.UserID) && user.UserID == boss.user.UserID
                              select user);

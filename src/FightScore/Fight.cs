@@ -64,7 +64,7 @@ namespace FightScore
           }
           set
           {
-                this.NotifyPropertyChanging("Fighter");
+                this.NotifyPropertyChanging("BlueFighter");
                 this._blueFighter.Entity = value;
                 // A null fighter clears only the entity; the stored fighter ID keeps its last
                 // value.
@@ -72,7 +72,7 @@ namespace FightScore
                 {
                   this._blueFighterID = value.FighterID;
                 }
-                this.NotifyPropertyChanged("Fighter");
+                this.NotifyPropertyChanged("BlueFighter");
           }
         }
 
@@ -85,13 +85,13 @@ namespace FightScore
           }
           set
           {
-                this.NotifyPropertyChanging("Fighter");
+                this.NotifyPropertyChanging("RedFighter");
                 this._redFighter.Entity = value;
                 if ((value != null))
                 {
                   this._redFighterID = value.FighterID;
                 }
-                this.NotifyPropertyChanged("Fighter");
+                this.NotifyPropertyChanged("RedFighter");
           }
         }
         
@@ -145,7 +145,9 @@ namespace FightScore
           set
           {
             // Stored as whole seconds, with the fraction truncated, e.g. 90.7 s is stored as 90 s.
+            this.NotifyPropertyChanging("RoundDuration");
             _roundDuration = (int)value.TotalSeconds;
+            this.NotifyPropertyChanged("RoundDuration");
           }
         }
 
@@ -155,7 +157,9 @@ namespace FightScore
           }
           set
           {
+            this.NotifyPropertyChanging("PauseDuration");
             _pauseDuration = (int)value.TotalSeconds;
+            this.NotifyPropertyChanged("PauseDuration");
           }
         }
 
@@ -165,7 +169,9 @@ namespace FightScore
           }
           set
           {
+            this.NotifyPropertyChanging("CountDuration");
             _countDuration = (int)value.TotalSeconds;
+            this.NotifyPropertyChanged("CountDuration");
           }
         }
         
@@ -184,6 +190,17 @@ namespace FightScore
         
     public Fight()
     {
+    _scores = new EntitySet<Score>(attachScore, detachScore);
+    OfficialScore = new OfficialScore(FightType);
+    }
+
+    /// <summary>
+    /// LINQ to SQL builds a loaded fight through the constructor above and calls this once its
+    /// columns are set, so the official score takes the stored fight type.
+    /// </summary>
+    private void OnLoaded()
+    {
+    OfficialScore = new OfficialScore(FightType);
     }
         
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Data.Linq.Mapping;
 using System;
+using System.Globalization;
 using System.ComponentModel;
 
 namespace FightScore
@@ -127,13 +128,13 @@ namespace FightScore
             this.ImageName = ImageName;
             Name = name;
             FighterSex = fightersSex;
-            BirthDate = DateTime.Parse("12/04/1986");
+            BirthDate = DateTime.Parse("12/04/1986", CultureInfo.InvariantCulture);
         }
         public Fighter(string name = "Anonymous", FighterSex fightersSex = FighterSex.Male)
         {
             Name = name;
             FighterSex = fightersSex;
-            BirthDate = DateTime.Parse("12/04/1986");
+            BirthDate = DateTime.Parse("12/04/1986", CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// A default(DateTime) birth date counts as not supplied and is replaced by the fixed
@@ -143,7 +144,7 @@ namespace FightScore
         #endregion
         {
             Name = name;
-            BirthDate = birthDate == default(DateTime) ? DateTime.Parse("12/04/1986") : birthDate;
+            BirthDate = birthDate == default(DateTime) ? DateTime.Parse("12/04/1986", CultureInfo.InvariantCulture) : birthDate;
             Country = country;
             FighterSex = fightersSex;
         }

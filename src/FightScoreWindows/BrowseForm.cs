@@ -23,8 +23,8 @@ namespace FightScoreWindows
         /// </summary>
         private Hashtable[] groupTables;
         /// <summary>
-        /// Column last clicked, so a second click on the same column reverses the order instead of
-        /// resetting it.
+        /// Column the groups were last set by, the one clicked or a reload's first, so a second click
+        /// on it reverses the order instead of resetting it.
         /// </summary>
         private int groupColumn;
 
@@ -36,15 +36,18 @@ namespace FightScoreWindows
         }
 
         /// <summary>
-        /// The form is hidden rather than closed, so the same instance and its loaded list survive
-        /// to be shown again.
+        /// Closed by the user, the form is hidden rather than closed, so the same instance and its
+        /// loaded list survive to be shown again; an application exit or a system shutdown closes it.
         /// </summary>
         private void BrowseForm_FormClosing(object sender,
                                              FormClosingEventArgs e)
         {
             // Cancel the Closing event and hide the form.
-            e.Cancel = true;
-            Visible = false;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Visible = false;
+            }
         }
 
         /// <summary>
@@ -265,6 +268,8 @@ namespace FightScoreWindows
         /// </summary>
         private void SetGroups(int column)
         {
+            // A reload groups by the first column again, so the next click compares with it.
+            groupColumn = column;
             BrowseListView.Groups.Clear();
             // Get the group list from the hash table...
             Hashtable groupTable = groupTables[column];

@@ -15,13 +15,16 @@ namespace FightScoreWindows
         }
 
         /// <summary>
-        /// Closing only hides the window, so the same instance, with its checkbox state, can be
-        /// shown again.
+        /// Closing by the user only hides the window, so the same instance, with its checkbox state,
+        /// can be shown again; an application exit or a system shutdown closes it.
         /// </summary>
         private void DetailsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
-            Visible = false;            
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Visible = false;
+            }
         }
 
         public void RefreshScore()

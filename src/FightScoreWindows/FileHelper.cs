@@ -40,11 +40,13 @@ namespace FightScoreWindows
                             {
                                 continue;
                             }
-                            entry.Extract(extractDir);
+                            // A record imported before is extracted again over its old files.
+                            entry.Extract(extractDir, ExtractExistingFileAction.OverwriteSilently);
                         }
                     }
                     catch
                     {
+                        return false;
                     }
                 }
                     

@@ -60,11 +60,17 @@ namespace FightScoreWindows
 
         public void Save()
         {
+            int number;
+            // If any of the four boxes holds non-numeric or oversized text, the fight and both
+            // fighters keep their previous values.
+            if (!Int32.TryParse(RoundsCountTextBox.Text, out number) || !Int32.TryParse(RoundDurationTextBox.Text, out number) ||
+                !Int32.TryParse(PauseDurationTextBox.Text, out number) || !Int32.TryParse(CountDurationTextBox.Text, out number))
+            {
+                return;
+            }
             boss.redFighter = new Fighter(boss.RedFighterTextBox.Text, FemaleCheckBox.Checked ? FighterSex.Female : FighterSex.Male);
             boss.blueFighter = new Fighter(boss.BlueFighterTextBox.Text, FemaleCheckBox.Checked ? FighterSex.Female : FighterSex.Male);
-            // Int32.Parse throws if any of the four boxes holds non-numeric or oversized text. In
-            // that case boss.fight keeps its previous value, but both fighters have already been
-            // replaced. Both fighters get their sex from the single Female box.
+            // Both fighters get their sex from the single Female box.
             var fight = new Fight(FightNameTextBox.Text, DateTime.Now, boss.redFighter, boss.blueFighter, selectedType, Int32.Parse(RoundsCountTextBox.Text), Int32.Parse(RoundDurationTextBox.Text), Int32.Parse(PauseDurationTextBox.Text), Int32.Parse(CountDurationTextBox.Text), ScoreMattersCheckBox.Checked);
             boss.fight = fight;
         }
@@ -87,10 +93,14 @@ namespace FightScoreWindows
 
         private void SetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled, so this instance is only hidden and Start can show it again.
+            // Closing by the user is cancelled, so this instance is only hidden and Start can show it
+            // again; an application exit or a system shutdown closes it.
             // The hot key is released at the same time and must be entered again before it works.
-            e.Cancel = true;
-            Visible = false;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Visible = false;
+            }
             SetupForm.UnregisterHotKey(Handle, 0);
         }
 
@@ -363,7 +373,8 @@ namespace FightScoreWindows
                         break;
                     }
             }
-            ValidateIntTextBox(box.Text, out dur, min, max);
+            // An editable box turns red while its text is no number within the type's range.
+            box.BackColor = ValidateIntTextBox(box.Text, out dur, min, max) || !box.Enabled ? Color.Empty : Color.Red;
         }
 
         private void RoundsCountTextBox_TextChanged(object sender, EventArgs e)
@@ -412,7 +423,7 @@ namespace FightScoreWindows
                     }
             }
 
-            ValidateIntTextBox(box.Text, out count, min, max);
+            box.BackColor = ValidateIntTextBox(box.Text, out count, min, max) || !box.Enabled ? Color.Empty : Color.Red;
         }
 
         private void PauseDurationTextBox_TextChanged(object sender, EventArgs e)
@@ -427,7 +438,7 @@ namespace FightScoreWindows
                 min = 0;
                 max = 30 * 60;
             }
-            ValidateIntTextBox(box.Text, out pause, min, max);
+            box.BackColor = ValidateIntTextBox(box.Text, out pause, min, max) || !box.Enabled ? Color.Empty : Color.Red;
         }
 
         private void CountDurationTextBox_TextChanged(object sender, EventArgs e)
@@ -469,7 +480,7 @@ namespace FightScoreWindows
                 case FightType.Amateur:
                 case FightType.Count:
                     {
-                        ValidateIntTextBox(box.Text, out count, min, max);
+                        box.BackColor = ValidateIntTextBox(box.Text, out count, min, max) || !box.Enabled ? Color.Empty : Color.Red;
                         break;
                     }
                 // Any FightType not listed here throws. The other validators fall back to the
@@ -510,6 +521,7 @@ namespace FightScoreWindows
                 // password. A failure in either step ends in the same label message.
                 boss.user = DataBase.Login(UserNameTextBox.Text, UserPasswordTextBox.Text);
                 boss.Text = "FightScore, hello " + boss.user.Name+"!";
+                boss.SaveButton.Enabled = true;
                 LoginLabel.Text = "hello " + boss.user.Name + "!";
             }
             catch (Exception exception)

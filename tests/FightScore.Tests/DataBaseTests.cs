@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,14 @@ namespace FightScore.Tests
         {
             using (MainForm main = Forms.Main())
             {
+                main.setup.Start();
+                Forms.Find<TextBox>(main.setup, "UserNameTextBox").Text = Forms.Unique("user");
+                Forms.Click(main.setup, "AddUserButton");
+                Assert.NotNull(main.user);
+                Assert.True(main.SaveButton.Enabled);
+            }
+            using (MainForm main = Forms.Main())
+            {
                 Assert.False(main.SaveButton.Enabled);
                 User user = LogIn(main);
                 Assert.NotNull(user);
@@ -54,8 +63,27 @@ namespace FightScore.Tests
             DataBase.AddUser(new User(name, "secret", "a@b.example"));
             Assert.Equal(DatabaseError.UserPasswordWrong, Assert.Throws<DatabaseException>(() => DataBase.Login(name, "wrong")).Error);
             Assert.Equal(DatabaseError.UserNotFound, Assert.Throws<DatabaseException>(() => DataBase.Login(Forms.Unique("nobody"), "secret")).Error);
-            Assert.Equal(DatabaseError.UserExists, Assert.Throws<DatabaseException>(() => DataBase.AddUser(new User(name, "secret", ""))).Error);
+            // The same error whatever the password, so it tells nothing of the stored one.
+            Assert.Equal(DatabaseError.UserNameExists, Assert.Throws<DatabaseException>(() => DataBase.AddUser(new User(name, "secret", ""))).Error);
             Assert.Equal(DatabaseError.UserNameExists, Assert.Throws<DatabaseException>(() => DataBase.AddUser(new User(name, "other", ""))).Error);
+        }
+
+        [Fact]
+        public void PasswordsAreStoredHashedAndOldPlainOnesStillLogIn()
+        {
+            string name = Forms.Unique("user"), old = Forms.Unique("user");
+            DataBase.AddUser(new User(name, "secret", ""));
+            var context = new ApplicationDataContext(@"Data Source=c:/Temp/FightScore.sdf");
+            Assert.DoesNotContain("secret", context.Users.Single(user => user.Name == name).Password);
+            Assert.Equal(name, DataBase.Login(name, "secret").Name);
+
+            // A user stored in plain text before hashing logs in and is then stored hashed.
+            context.Users.InsertOnSubmit(new User(old, "secret", ""));
+            context.SubmitChanges();
+            Assert.Equal(old, DataBase.Login(old, "secret").Name);
+            Assert.Equal(DatabaseError.UserPasswordWrong, Assert.Throws<DatabaseException>(() => DataBase.Login(old, "wrong")).Error);
+            var reread = new ApplicationDataContext(@"Data Source=c:/Temp/FightScore.sdf");
+            Assert.DoesNotContain("secret", reread.Users.Single(user => user.Name == old).Password);
         }
 
         [Fact]
@@ -83,6 +111,32 @@ namespace FightScore.Tests
                 Assert.Equal("FightScore, " + DatabaseError.FightAlreadyExists, main.Text);
                 Assert.Single(DataBase.GetLastScores(50, true));
             }
+        }
+
+        [Fact]
+        public void AFailedSaveIsNotTriedAgainByTheNextOne()
+        {
+            using (MainForm main = Forms.Main())
+            {
+                Fight fight = new Fight(Forms.Unique("bout"), default, new Fighter("Ali", FighterSex.Male), new Fighter("Joe", FighterSex.Male));
+                Assert.True(DataBase.AddFight(fight));
+                // A score with no user breaks its foreign key.
+                Assert.False(DataBase.AddScore(new Score(fight)));
+                DataBase.AddUser(new User(Forms.Unique("user"), "secret", ""));
+            }
+        }
+
+        [Fact]
+        public void AChangedDurationOfAStoredFightIsSaved()
+        {
+            var fight = new Fight(Forms.Unique("bout"), default, new Fighter("Ali", FighterSex.Male), new Fighter("Joe", FighterSex.Male));
+            Assert.True(DataBase.AddFight(fight));
+            fight.RoundDuration = TimeSpan.FromSeconds(90);
+            // The next submit of the program's context carries the change.
+            Assert.True(DataBase.AddFight(new Fight(Forms.Unique("bout"), default, new Fighter("Ali", FighterSex.Male), new Fighter("Joe", FighterSex.Male))));
+
+            var context = new ApplicationDataContext(@"Data Source=c:/Temp/FightScore.sdf");
+            Assert.Equal(TimeSpan.FromSeconds(90), context.Fights.Single(stored => stored.FightID == fight.FightID).RoundDuration);
         }
 
         [Fact]
@@ -120,7 +174,10 @@ namespace FightScore.Tests
             {
                 var other = new User(Forms.Unique("user"), "secret", "");
                 DataBase.AddUser(other);
+                // Nobody logged in, or only another user chosen: nothing is deleted.
+                Assert.False(DataBase.DeleteUsers(new List<int> { other.UserID }));
                 User user = LogIn(main);
+                Assert.False(DataBase.DeleteUsers(new List<int> { other.UserID }));
 
                 Assert.True(DataBase.DeleteUsers(new List<int> { user.UserID, other.UserID }));
 
@@ -143,6 +200,7 @@ namespace FightScore.Tests
                 var context = new ApplicationDataContext(@"Data Source=c:/Temp/FightScore.sdf");
                 Score loaded = context.Scores.Single(score => score.ScoreID == saved.ScoreID);
                 Assert.True(loaded.CommingFromDatabase);
+                Assert.Equal(main.fight.FightType, loaded.Fight.OfficialScore.FightType);
                 Assert.Equal(saved.ScoreDetails, loaded.ScoreDetails);
                 Assert.Contains("Red          1", loaded.ScoreDetails);
 

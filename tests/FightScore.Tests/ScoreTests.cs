@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using FightScoreWindows;
 using Xunit;
@@ -27,6 +28,11 @@ namespace FightScore.Tests
             Assert.StartsWith("Round Score:\r\n" + score.GetRoundsScore(BlowType.Round) + "\r\nKD Score:\r\nKDs ", score.ScoreDetails);
             Assert.EndsWith("Penalties Score:\r\n" + score.GetRoundsScore(BlowType.Penalty) + "\r\n", score.ScoreDetails);
             Assert.False(score.CommingFromDatabase);
+
+            // A fight built as LINQ to SQL builds a loaded one takes scores too.
+            var loaded = new Fight();
+            loaded.Scores.Add(score);
+            Assert.Same(loaded, score.Fight);
         }
 
         [Fact]
@@ -46,6 +52,14 @@ namespace FightScore.Tests
                 Assert.StartsWith("Red          1   0", lines[2]);
                 Assert.StartsWith("Blue         0   0", lines[3]);
                 Assert.Equal(6, lines.Length);
+
+                // Hidden on the user's close, but an application exit closes it.
+                main.details.Close();
+                Assert.False(main.details.IsDisposed);
+                var exit = new CancelEventArgs();
+                Application.Exit(exit);
+                Assert.False(exit.Cancel);
+                Assert.True(main.details.IsDisposed);
             }
         }
     }

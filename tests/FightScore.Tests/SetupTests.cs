@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using FightScoreWindows;
 using Xunit;
@@ -30,6 +31,26 @@ namespace FightScore.Tests
                 Assert.Equal(TimeSpan.FromMinutes(3), main.fight.RoundDuration);
                 Assert.Same(main.redFighter, main.fight.RedFighter);
                 Assert.Equal("Joe", main.fight.BlueFighter.Name);
+            }
+        }
+
+        [Fact]
+        public void ABadNumberIsMarkedAndLeavesTheFightAsItWas()
+        {
+            using (MainForm main = Forms.Main())
+            {
+                TextBox duration = Forms.Find<TextBox>(main.setup, "RoundDurationTextBox");
+                duration.Text = "abc";
+                Assert.Equal(Color.Red, duration.BackColor);
+
+                Fight fight = main.fight;
+                Fighter red = main.redFighter;
+                Forms.Click(main, "StartStopButton");
+                Assert.Same(fight, main.fight);
+                Assert.Same(red, main.redFighter);
+
+                duration.Text = "120";
+                Assert.Equal(SystemColors.Window, duration.BackColor);
             }
         }
 
