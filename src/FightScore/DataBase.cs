@@ -336,17 +336,13 @@ namespace FightScore
         /// </summary>
         static string HashPassword(string password, string stored = null)
         {
-            byte[] salt = new byte[16];
+            byte[] salt = stored == null ? new byte[16] : Convert.FromBase64String(stored.Split(':')[1]);
             if (stored == null)
             {
                 using (var random = RandomNumberGenerator.Create())
                 {
                     random.GetBytes(salt);
                 }
-            }
-            else
-            {
-                salt = Convert.FromBase64String(stored.Split(':')[1]);
             }
             using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
             {

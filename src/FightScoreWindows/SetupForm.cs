@@ -60,18 +60,18 @@ namespace FightScoreWindows
 
         public void Save()
         {
-            int number;
+            int rounds, roundDuration, pauseDuration, countDuration;
             // If any of the four boxes holds non-numeric or oversized text, the fight and both
             // fighters keep their previous values.
-            if (!Int32.TryParse(RoundsCountTextBox.Text, out number) || !Int32.TryParse(RoundDurationTextBox.Text, out number) ||
-                !Int32.TryParse(PauseDurationTextBox.Text, out number) || !Int32.TryParse(CountDurationTextBox.Text, out number))
+            if (!Int32.TryParse(RoundsCountTextBox.Text, out rounds) || !Int32.TryParse(RoundDurationTextBox.Text, out roundDuration) ||
+                !Int32.TryParse(PauseDurationTextBox.Text, out pauseDuration) || !Int32.TryParse(CountDurationTextBox.Text, out countDuration))
             {
                 return;
             }
             boss.redFighter = new Fighter(boss.RedFighterTextBox.Text, FemaleCheckBox.Checked ? FighterSex.Female : FighterSex.Male);
             boss.blueFighter = new Fighter(boss.BlueFighterTextBox.Text, FemaleCheckBox.Checked ? FighterSex.Female : FighterSex.Male);
             // Both fighters get their sex from the single Female box.
-            var fight = new Fight(FightNameTextBox.Text, DateTime.Now, boss.redFighter, boss.blueFighter, selectedType, Int32.Parse(RoundsCountTextBox.Text), Int32.Parse(RoundDurationTextBox.Text), Int32.Parse(PauseDurationTextBox.Text), Int32.Parse(CountDurationTextBox.Text), ScoreMattersCheckBox.Checked);
+            var fight = new Fight(FightNameTextBox.Text, DateTime.Now, boss.redFighter, boss.blueFighter, selectedType, rounds, roundDuration, pauseDuration, countDuration, ScoreMattersCheckBox.Checked);
             boss.fight = fight;
         }
 
