@@ -18,7 +18,7 @@ namespace FightScore
         TKO,
         Pin,
         /// <summary>
-        /// Count is the number of real kinds (14) and must stay last.
+        /// Count is the number of real kinds (13) and must stay last.
         /// </summary>
         Count
     };

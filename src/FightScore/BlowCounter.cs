@@ -10,7 +10,7 @@ namespace FightScore
         /// <summary>
         /// One list per Corner.
         /// </summary>
-        public readonly List<Blow>[] BlowsCount = new List<Blow>[3];
+        public readonly List<Blow>[] BlowsCount = new List<Blow>[(int)Corner.Count];
         /// <summary>
         /// Name of Leftmost column. E.g. points, rounds.
         /// </summary>
