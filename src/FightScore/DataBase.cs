@@ -400,73 +400,23 @@ namespace FightScore
             return true;
         }
 
-        static PropertyChangedEventHandler propertyChanged;
-        public static event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original, current = propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, combined, original);
-                }
-                while (current != original);
-            }
-            remove
-            {
-                PropertyChangedEventHandler original, current = propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, combined, original);
-                }
-                while (current != original);
-            }
-        }
+        public static event PropertyChangedEventHandler PropertyChanged;
 
         static void NotifyPropertyChanged(String propertyName)
         {
-            if (null != propertyChanged)
+            if (null != PropertyChanged)
             {
-                propertyChanged(null, new PropertyChangedEventArgs(propertyName));
+                PropertyChanged(null, new PropertyChangedEventArgs(propertyName));
             }
         }
 
-        static PropertyChangingEventHandler propertyChanging;
-        public static event PropertyChangingEventHandler PropertyChanging
-        {
-            add
-            {
-                PropertyChangingEventHandler original, current = propertyChanging;
-                do
-                {
-                    original = current;
-                    PropertyChangingEventHandler combined = (PropertyChangingEventHandler)Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanging, combined, original);
-                }
-                while (current != original);
-            }
-            remove
-            {
-                PropertyChangingEventHandler original, current = propertyChanging;
-                do
-                {
-                    original = current;
-                    PropertyChangingEventHandler combined = (PropertyChangingEventHandler)Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanging, combined, original);
-                }
-                while (current != original);
-            }
-        }
+        public static event PropertyChangingEventHandler PropertyChanging;
 
         static void NotifyPropertyChanging(String propertyName)
         {
-            if (null != propertyChanging)
+            if (null != PropertyChanging)
             {
-                propertyChanging(null, new PropertyChangingEventArgs(propertyName));
+                PropertyChanging(null, new PropertyChangingEventArgs(propertyName));
             }
         }
     }
