@@ -58,9 +58,7 @@ namespace FightScore
             var list = (from Fight fight in applicationDataContext.Fights
                         select fight);
 
-            var finalList = list.OrderByDescending(fight => fight.Date).Take(numberOfFights).ToList();
-
-            return finalList;
+            return list.OrderByDescending(fight => fight.Date).Take(numberOfFights).ToList();
         }
 
         /// <summary>
@@ -122,9 +120,7 @@ namespace FightScore
             var list = (from Fighter fighter in applicationDataContext.Fighters
                         select fighter);
 
-            var finalList = list.Take(numberOfFighters).ToList();
-
-            return finalList;
+            return list.Take(numberOfFighters).ToList();
         }
         /// <summary>
         /// Adds a new Fighter to the database
@@ -222,9 +218,7 @@ namespace FightScore
                         select score);
             }
 
-            var finalList = list.OrderByDescending(score => score.ScoreDate).Take(numberOfScores).ToList();
-
-            return finalList;
+            return list.OrderByDescending(score => score.ScoreDate).Take(numberOfScores).ToList();
         }
         public static Score GetScore(int ScoreId)
         {
@@ -235,8 +229,7 @@ namespace FightScore
 
             if (scores.Count() != 0)
             {
-                Score retuningScore = scores.First();
-                return retuningScore;
+                return scores.First();
             }
 
             //no score found
@@ -369,9 +362,7 @@ namespace FightScore
             var list = (from User user in applicationDataContext.Users
                         select user);
 
-            var finalList = list.Take(numberOfUsers).ToList();
-
-            return finalList;
+            return list.Take(numberOfUsers).ToList();
         }
         public static bool DeleteUsers(List<int> ids)
         {
