@@ -69,9 +69,9 @@ namespace FightScore
         public static bool AddFight(Fight fight)
         {
             //check if fight already exists
-            var fightQuery = (from Fight Fight in applicationDataContext.Fights
-                              where Fight.Name == fight.Name
-                              select Fight);
+            var fightQuery = (from Fight testFight in applicationDataContext.Fights
+                              where testFight.Name == fight.Name
+                              select testFight);
             ObservableCollection<Fight> fights = new ObservableCollection<Fight>(fightQuery);
 
             if (fights.Count() != 0) return false;
@@ -130,9 +130,9 @@ namespace FightScore
         public static bool AddFighter(Fighter fighter)
         {
             //check if fighter already exists
-            var fighterQuery = (from Fighter Fighter in applicationDataContext.Fighters
-                                where Fighter.Name == fighter.Name
-                                select Fighter);
+            var fighterQuery = (from Fighter testFighter in applicationDataContext.Fighters
+                                where testFighter.Name == fighter.Name
+                                select testFighter);
             ObservableCollection<Fighter> fighters = new ObservableCollection<Fighter>(fighterQuery);
 
             if (fighters.Count() != 0) return false;
