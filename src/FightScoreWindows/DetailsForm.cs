@@ -61,10 +61,9 @@ namespace FightScoreWindows
         {
             // Width always matches the main form, and height never drops below it. For example,
             // with the main form 400 high, a drag to 300 snaps back to 400.
-            int x_ = boss.Width;
-            int y_ = Height < boss.Height ? boss.Height : Height;
+            int height = Height < boss.Height ? boss.Height : Height;
 
-            this.Size = new Size(x_, y_);
+            this.Size = new Size(boss.Width, height);
         }
 
         private void DetailsForm_VisibleChanged(object sender, EventArgs e)
