@@ -101,7 +101,7 @@ namespace FightScoreWindows
                 e.Cancel = true;
                 Visible = false;
             }
-            SetupForm.UnregisterHotKey(Handle, 0);
+            UnregisterHotKey(Handle, 0);
         }
 
         private void AggressiveOnTopTimer_Tick(object sender, EventArgs e)
