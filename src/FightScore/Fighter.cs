@@ -141,13 +141,13 @@ namespace FightScore
         /// default, so DateTime.MinValue cannot be stored through this constructor.
         /// </summary>
         public Fighter(string name = "Anonymous", string country = "No Mans Land", DateTime birthDate = default(DateTime), FighterSex fightersSex = FighterSex.Male)
-        #endregion
         {
             Name = name;
             BirthDate = birthDate == default(DateTime) ? DateTime.Parse("12/04/1986", CultureInfo.InvariantCulture) : birthDate;
             Country = country;
             FighterSex = fightersSex;
         }
+        #endregion
         #region INotifyPropertyChanging, INotifyPropertyChanged
         public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
